@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Character__Image__State : MyBehaviour
+{
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Character__State__Term__Special__Sit_Side : MyBehaviour
+{
+    public Character__State state;
+
+    public bool Smell_Flower(int State)
+    {
+        if (State == state._id.sit_Side.smell_Flower)
+        {
+            return true;
+        }
+        return false;
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Character__State__Term__Standard : MyBehaviour
+{
+    public Character__State__Term__Standard__Action action;
+}

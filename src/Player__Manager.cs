@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Player__Manager : MyBehaviour
+{
+    public Player__Image image;
+}
