@@ -6,7 +6,6 @@ using UnityEngine;
 /// </summary>
 public class Character__Sprite : MyBehaviour
 {
-    public Manager            mag;
     public Character__Manager chr;
     public Character__Image   image;
 
@@ -15,8 +14,8 @@ public class Character__Sprite : MyBehaviour
 
     // The prefixes that the databases leave out of the sprite names (Player__Image__Export crops
     // the same ones).
-    public _Prefix _prefix = new _Prefix();
-    public class _Prefix
+    private _Prefix _prefix = new _Prefix();
+    private class _Prefix
     {
         public readonly string arm        = "Player_Arm_";
         public readonly string body_Back  = "Player_Body_Back_";

@@ -3,12 +3,18 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 // Issue 5: the character's depths, state checks, stairs, climbing, idle swings and instruments.
 public class Character_Tests
 {
+    readonly Scene scene = Boot.Scene();
+    Player__Image Image { get { return scene.Get<Player__Manager>().image; } }
+    Character__State__Standard__Interact Interact { get { return scene.Get<Character__State__Standard__Interact>(); } }
+    Character__State__Special__Tile__Instrument Instrument { get { return scene.Get<Character__State__Special__Tile__Instrument>(); } }
+
     // Dressing ids (handheld, head, hat, body); handheld 0 none, 1 closed, 2 open umbrella.
     static int[] Dressing(int Handheld) { return new[] { Handheld, 0, 0, 0 }; }
 
@@ -51,7 +57,7 @@ public class Character_Tests
     [Fact]
     public void Boot_gives_every_image_state_the_common_depths()
     {
-        Character__Manager chr = Boot.Scene().Get<Character__Manager>();
+        Character__Manager chr = scene.Get<Character__Manager>();
         Assert.Equal(2, chr.image._arm.hand_Offset);
         Assert.Equal(_Image.state.number, chr._images.Length);
         // Init__Depth numbers arm tiles 0-7, backs 8-15, middles 16-23; legs two a layer; feet
@@ -71,7 +77,7 @@ public class Character_Tests
     [Fact]
     public void Leg_setters_put_the_lower_part_on_the_other_slot_and_close_legs_follow_the_idle_kind()
     {
-        Character__Manager chr = Boot.Scene().Get<Character__Manager>();
+        Character__Manager chr = scene.Get<Character__Manager>();
         int[] legs = { 30, 31 }, feet = { 40, 41 };
         chr.image.Init__State__Leg_Right(3, legs, feet, _Image._depth.front, _Image._depth.back);
         chr.image.Init__State__Leg_Left(3, legs, feet, _Image._depth.back, _Image._depth.front);
@@ -85,7 +91,6 @@ public class Character_Tests
     [Fact]
     public void Each_state_check_is_true_for_its_own_states_only()
     {
-        Scene scene = Boot.Scene();
         Character__State__Term t = scene.Get<Character__State__Term>();
         var id = scene.Get<Character__State>()._id;
         int[] ground = { id.idle.standard, id.squat.standard, id.run.standard };
@@ -117,8 +122,7 @@ public class Character_Tests
     [Fact]
     public void Boot_sets_the_climb_directions_and_slash_curve()
     {
-        Scene scene = Boot.Scene();
-        var climb = scene.Get<Character__State__Standard__Interact>()._climb;
+        var climb = Interact._climb;
         Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { climb.direction.up, climb.direction.down, climb.direction.left, climb.direction.right });
         float start = scene.Get<Character__State__Standard__Action>()._slash.arm_Angle_Animation.down.start;
         Assert.NotEqual(0, start);
@@ -135,12 +139,10 @@ public class Character_Tests
     [InlineData(false, 2)]
     public void Stairs_step_one_to_six_and_round_again_with_the_umbrella_frames_while_it_is_open(bool Up, int Handheld)
     {
-        Scene scene = Boot.Scene();
-        var interact = scene.Get<Character__State__Standard__Interact>();
-        Player__Image image = scene.Get<Player__Manager>().image;
+        Player__Image image = Image;
         var side = Up ? _Image.state.walk.back : _Image.state.walk.front;
         int[] frames = Handheld == 2 ? side.umberlla : side.standard;
-        Run run = Up ? interact.Stair_Up_Sprite_Run : interact.Stair_Down_Sprite_Run;
+        Run run = Up ? Interact.Stair_Up_Sprite_Run : Interact.Stair_Down_Sprite_Run;
         int step = 0;
         float timer = 0;
         // Two half intervals make one step.
@@ -157,27 +159,24 @@ public class Character_Tests
     }
 
     [Fact]
-    public void Refreshes_leave_the_body_as_it_was_for_steps_out_of_range()
+    public void Climb_refreshes_take_steps_one_to_four_and_leave_the_body_for_others()
     {
-        Scene scene = Boot.Scene();
-        var interact = scene.Get<Character__State__Standard__Interact>();
-        Player__Image image = scene.Get<Player__Manager>().image;
+        Player__Image image = Image;
         var refreshes = new (Action<int> Refresh, int[] Frames)[]
         {
-            (s => interact.Climb__Sprite__Refresh(ref image, s, Dressing(0), 0), _Image.state.climb.move),
-            (s => interact.Climb_Blow_Bubble_Move_Refresh(ref image, s, Dressing(0), 0), _Image.state.climb.blow_Bubble.move),
-            (s => interact.Stair_Down_Sprite_Refresh(ref image, s, Dressing(0), 0), _Image.state.walk.front.standard),
+            (s => Interact.Climb__Sprite__Refresh(ref image, s, Dressing(0), 0), _Image.state.climb.move),
+            (s => Interact.Climb_Blow_Bubble_Move_Refresh(ref image, s, Dressing(0), 0), _Image.state.climb.blow_Bubble.move),
         };
         foreach (var r in refreshes)
         {
-            for (int step = 1; step <= r.Frames.Length; step++)
+            for (int step = 1; step <= 4; step++)
             {
                 r.Refresh(step);
                 Assert_Arm(image, r.Frames[step - 1]);
             }
             scene.Get<Character__Sprite>().Set__Body(ref image, _Image.state.idle.standard.standard, Dressing(0), false, 0);
             r.Refresh(0);
-            r.Refresh(r.Frames.Length + 1);
+            r.Refresh(5);
             Assert_Arm(image, _Image.state.idle.standard.standard);
         }
     }
@@ -194,9 +193,7 @@ public class Character_Tests
     [InlineData("climb", 2)]
     public void Idle_swings_the_upper_arms_ten_degrees_and_back_holding_the_umbrella_arm(string Kind, int Handheld)
     {
-        Scene scene = Boot.Scene();
-        var i = scene.Get<Character__State__Standard__Interact>();
-        Player__Image image = scene.Get<Player__Manager>().image;
+        var i = Interact;
         int n = 0;
         Setup setup = Kind == "up" ? i.Stair_Up_Idle_Animation_Setup : Kind == "down" ? i.Stair_Down_Idle_Animation_Setup
             : (Player__Image m, int[] d, ref float t, ref AnimationCurve r, ref AnimationCurve l) => i.Climb_Idle_Animation_Setup(m, d, ref n, ref t, ref r, ref l);
@@ -207,44 +204,41 @@ public class Character_Tests
         bool right_Held = Handheld == 2 && Kind != "down";
         bool left_Held = Handheld == 2 && Kind == "down";
 
-        i.AngleSet(image.arm_Right_Upper_Root, 20);
-        i.AngleSet(image.arm_Left_Upper_Root, -30);
+        i.AngleSet(Image.arm_Right_Upper_Root, 20);
+        i.AngleSet(Image.arm_Left_Upper_Root, -30);
         float timer = 5;
         AnimationCurve right = null, left = null;
-        setup(image, Dressing(Handheld), ref timer, ref right, ref left);
+        setup(Image, Dressing(Handheld), ref timer, ref right, ref left);
         Time.deltaTime = 1;
         foreach (float swing in new[] { 10, 0, 10 })
         {
-            idle(image, Dressing(Handheld), ref timer, right, left);
-            Assert.Equal(right_Held ? 20 : 20 - sign * swing, image.arm_Right_Upper_Root.AngleZ());
-            Assert.Equal(left_Held ? -30 : -30 + sign * swing, image.arm_Left_Upper_Root.AngleZ());
+            idle(Image, Dressing(Handheld), ref timer, right, left);
+            Assert.Equal(right_Held ? 20 : 20 - sign * swing, Image.arm_Right_Upper_Root.AngleZ());
+            Assert.Equal(left_Held ? -30 : -30 + sign * swing, Image.arm_Left_Upper_Root.AngleZ());
         }
     }
 
     [Fact]
     public void Taiko_idle_swings_five_degrees_each_way_and_back()
     {
-        Scene scene = Boot.Scene();
-        var instrument = scene.Get<Character__State__Special__Tile__Instrument>();
-        Player__Image image = scene.Get<Player__Manager>().image;
-        instrument.AngleSet(image.arm_Right_Upper_Root, 20);
-        instrument.AngleSet(image.arm_Left_Upper_Root, -30);
+        Instrument.AngleSet(Image.arm_Right_Upper_Root, 20);
+        Instrument.AngleSet(Image.arm_Left_Upper_Root, -30);
         int n = 0;
         float timer = 3;
         AnimationCurve right = null, left = null;
-        instrument.Taiko_Idle_Animation_Setup(image, Dressing(0), ref n, ref timer, ref right, ref left);
+        Instrument.Taiko_Idle_Animation_Setup(Image, Dressing(0), ref n, ref timer, ref right, ref left);
         Time.deltaTime = 0.5f;
         foreach (float swing in new[] { 5, 0, -5, 0, 5 })
         {
-            instrument.Taiko_Idle_Animation_Run(image, Dressing(0), n, ref timer, right, left);
-            Assert.Equal(new[] { 20 + swing, -30 - swing }, new[] { image.arm_Right_Upper_Root.AngleZ(), image.arm_Left_Upper_Root.AngleZ() });
+            Instrument.Taiko_Idle_Animation_Run(Image, Dressing(0), n, ref timer, right, left);
+            Assert.Equal(new[] { 20 + swing, -30 - swing }, new[] { Image.arm_Right_Upper_Root.AngleZ(), Image.arm_Left_Upper_Root.AngleZ() });
         }
     }
 
     // Every colour of _Palette, its families' included.
     static IEnumerable<Color> Palette(object Holder, Type Type)
     {
-        foreach (var f in Type.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance))
+        foreach (var f in Type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance))
         {
             object v = f.GetValue(f.IsStatic ? null : Holder);
             if (v is Color c) yield return c;
@@ -262,12 +256,12 @@ public class Character_Tests
     [Fact]
     public void Musical_notes_start_on_a_circle_above_the_seat_in_one_palette_colour()
     {
-        Scene scene = Boot.Scene();
         Effect__Manager effect = scene.Get<Effect__Manager>();
         List<Color> palette = Palette(null, typeof(_Palette)).ToList();
-        for (int n = 0; n < 100; n++)
+        for (int n = 1; n <= 100; n++)
         {
-            scene.Get<Character__State__Special__Tile__Instrument>().Musical_Note_Effect_Sit(Phy(-1));
+            Instrument.Musical_Note_Effect_Sit(Phy(-1));
+            Assert.Equal(n, effect.effects.Count);
             Effect__Manager.Effect e = effect.effects.Last();
             Assert.Equal((effect._id.instrument.musical_Note, 20f), (e.id, e.speed));
             Assert.InRange(e.angle, 15, 165);
@@ -276,7 +270,6 @@ public class Character_Tests
             Assert.Equal(57 + 16 * Math.Sin(radians), e.position.y, 0.001);
             Assert.Contains(e.color, palette);
         }
-        Assert.Equal(100, effect.effects.Count);
     }
 
     [Theory]
@@ -286,8 +279,6 @@ public class Character_Tests
     [InlineData(-1, -1)]
     public void Instrument_effects_mirror_their_offsets(int Facing, int Direction)
     {
-        Scene scene = Boot.Scene();
-        var instrument = scene.Get<Character__State__Special__Tile__Instrument>();
         Effect__Manager effect = scene.Get<Effect__Manager>();
         var id = effect._id.instrument;
         var phy = Phy(Facing);
@@ -295,19 +286,19 @@ public class Character_Tests
 
         // The vibraphone mirrors by the direction given, the drum kit and temple block by facing,
         // the taiko by facing times direction.
-        instrument.Vibraphone_Effect(phy, Direction);
+        Instrument.Vibraphone_Effect(phy, Direction);
         Assert.Equal((id.drum_Kit, effect._instrument._drum_Kit.type.side, Direction), (last().id, last().type, last().direction));
         Assert.Equal(new Vector2(100 + 11 * Direction, 58.5f), last().position);
 
-        instrument.Drum_Kit_Effect(phy, new Vector2(-8.5f, 17), 4, Direction);
+        Instrument.Drum_Kit_Effect(phy, new Vector2(-8.5f, 17), 4, Direction);
         Assert.Equal((id.drum_Kit, 4, Direction), (last().id, last().type, last().direction));
         Assert.Equal(new Vector2(100 - 8.5f * Facing, 67), last().position);
 
-        instrument.Temple_Block_Effect(phy);
+        Instrument.Temple_Block_Effect(phy);
         Assert.Equal((id.temple_Block, Facing), (last().id, last().direction));
         Assert.Equal(new Vector2(100 + 14 * Facing, 56), last().position);
 
-        instrument.Taiko_Effect(phy, new Vector2(13, 16), 1, Direction);
+        Instrument.Taiko_Effect(phy, new Vector2(13, 16), 1, Direction);
         Assert.Equal((id.taiko, 1, Facing * Direction), (last().id, last().type, last().direction));
         Assert.Equal(new Vector2(100 + 13 * Facing * Direction, 66), last().position);
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -51,19 +52,11 @@ public class Export_Tests
         Assert.Equal(names, text.Split(N + N + N).Select(s => s.Substring(0, s.IndexOf(N))));
         Assert.False(text.EndsWith(N));
 
+        // Numbers as the export writes them: a float's own text.
+        Func<string, string> number = c => float.TryParse(c, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f.ToString() : c;
         foreach (string table in new[] { "Arm_Pivot", "Arm_Sprite" })
         {
-            string[] row = Character_Tests.Row(table, state);
-            string[] cells = Section(text, table).Split('\t');
-            Assert.Equal(row.Length, cells.Length);
-            for (int i = 0; i < row.Length; i++)
-            {
-                float value;
-                if (float.TryParse(row[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
-                    Assert.Equal(value, float.Parse(cells[i]));
-                else
-                    Assert.Equal(row[i], cells[i]);
-            }
+            Assert.Equal(Character_Tests.Row(table, state).Select(number), Section(text, table).Split('\t'));
         }
     }
 
