@@ -24,51 +24,14 @@ namespace UnityEngine
         }
 
         // A MonoBehaviour gives a new object of its type, filled the way the scene fills its
-        // components (registered in Scene.current.objects, not in its components). A GameObject
-        // gives a new GameObject of the same name.
+        // components (registered in Scene.current.objects, not in its components).
         public static T Instantiate<T>(T original) where T : Object
         {
-            if (original == null)
-            {
-                throw new ArgumentNullException("original");
-            }
-            Scene scene = Scene.current;
-            if (original is GameObject)
-            {
-                GameObject copy = new GameObject(original.name);
-                if (scene != null)
-                {
-                    scene.objects.Add(copy);
-                }
-                return (T)(Object)copy;
-            }
-            if (original is MonoBehaviour)
-            {
-                MonoBehaviour copy = (MonoBehaviour)Activator.CreateInstance(original.GetType(), true);
-                copy.name = original.name;
-                if (scene != null)
-                {
-                    scene.objects.Add(copy);
-                }
-                Scene.Fill(scene, copy, original.GetType().Assembly);
-                return (T)(Object)copy;
-            }
-            if (original is Component)
-            {
-                Component copy = (Component)Activator.CreateInstance(original.GetType(), true);
-                copy.name = original.name;
-                if (scene != null)
-                {
-                    scene.objects.Add(copy);
-                }
-                return (T)(Object)copy;
-            }
-            return (T)original.MemberwiseClone();
-        }
-
-        public override string ToString()
-        {
-            return name + " (" + GetType().Name + ")";
+            MonoBehaviour copy = (MonoBehaviour)Activator.CreateInstance(original.GetType(), true);
+            copy.name = original.name;
+            Scene.current.objects.Add(copy);
+            Scene.Fill(Scene.current, copy);
+            return (T)(Object)copy;
         }
     }
 
@@ -116,92 +79,25 @@ namespace UnityEngine
         // does on a tap.
         public void SendMessage(string methodName, params object[] args)
         {
-            if (args == null)
+            for (Type type = GetType(); type != null; type = type.BaseType)
             {
-                args = new object[0];
-            }
-            MethodInfo method = null;
-            object[] converted = null;
-            for (Type type = GetType(); type != null && method == null; type = type.BaseType)
-            {
-                MethodInfo[] methods = type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                // Methods whose parameters take the arguments as they are come first.
-                for (int pass = 0; pass < 2 && method == null; pass++)
+                foreach (MethodInfo method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    foreach (MethodInfo m in methods)
+                    ParameterInfo[] parameters = method.GetParameters();
+                    if (method.Name != methodName || parameters.Length != args.Length)
                     {
-                        if (m.Name != methodName || m.IsGenericMethodDefinition)
-                        {
-                            continue;
-                        }
-                        ParameterInfo[] parameters = m.GetParameters();
-                        if (parameters.Length != args.Length)
-                        {
-                            continue;
-                        }
-                        object[] values = pass == 0 ? Exact_Arguments(parameters, args) : Converted_Arguments(parameters, args);
-                        if (values != null)
-                        {
-                            method = m;
-                            converted = values;
-                            break;
-                        }
+                        continue;
                     }
+                    object[] values = new object[args.Length];
+                    for (int i = 0; i < args.Length; i++)
+                    {
+                        values[i] = Convert.ChangeType(args[i], parameters[i].ParameterType, CultureInfo.InvariantCulture);
+                    }
+                    Scene.Invoke(method, this, values);
+                    return;
                 }
             }
-            if (method == null)
-            {
-                throw new MissingMethodException(GetType().FullName, methodName + " (" + args.Length + " argument(s))");
-            }
-            Scene.Invoke(method, this, converted);
-        }
-
-        static object[] Exact_Arguments(ParameterInfo[] parameters, object[] args)
-        {
-            for (int i = 0; i < parameters.Length; i++)
-            {
-                Type type = parameters[i].ParameterType;
-                if (args[i] == null ? (type.IsValueType && Nullable.GetUnderlyingType(type) == null) : !type.IsInstanceOfType(args[i]))
-                {
-                    return null;
-                }
-            }
-            return (object[])args.Clone();
-        }
-
-        static object[] Converted_Arguments(ParameterInfo[] parameters, object[] args)
-        {
-            object[] values = new object[args.Length];
-            for (int i = 0; i < parameters.Length; i++)
-            {
-                Type type = parameters[i].ParameterType;
-                object arg = args[i];
-                if (arg == null || type.IsInstanceOfType(arg))
-                {
-                    values[i] = arg;
-                    continue;
-                }
-                try
-                {
-                    if (type.IsEnum)
-                    {
-                        values[i] = arg is string ? Enum.Parse(type, (string)arg) : Enum.ToObject(type, Convert.ToInt64(arg, CultureInfo.InvariantCulture));
-                    }
-                    else if (arg is IConvertible && typeof(IConvertible).IsAssignableFrom(type))
-                    {
-                        values[i] = Convert.ChangeType(arg, type, CultureInfo.InvariantCulture);
-                    }
-                    else
-                    {
-                        return null;
-                    }
-                }
-                catch (FormatException) { return null; }
-                catch (InvalidCastException) { return null; }
-                catch (OverflowException) { return null; }
-                catch (ArgumentException) { return null; }
-            }
-            return values;
+            throw new MissingMethodException(GetType().FullName, methodName);
         }
     }
 
@@ -412,27 +308,12 @@ namespace UnityEngine
 
     public class AnimationCurve
     {
+        // In time order.
         Keyframe[] _keys;
 
         public AnimationCurve(params Keyframe[] keys)
         {
-            this.keys = keys;
-        }
-
-        // The keys in time order (a copy, as in Unity).
-        public Keyframe[] keys
-        {
-            get { return (Keyframe[])_keys.Clone(); }
-            set
-            {
-                _keys = value == null ? new Keyframe[0] : (Keyframe[])value.Clone();
-                // Stable sort by time.
-                int[] order = new int[_keys.Length];
-                for (int i = 0; i < order.Length; i++) order[i] = i;
-                Keyframe[] copy = (Keyframe[])_keys.Clone();
-                Array.Sort(order, (p, q) => copy[p].time != copy[q].time ? copy[p].time.CompareTo(copy[q].time) : p.CompareTo(q));
-                for (int i = 0; i < order.Length; i++) _keys[i] = copy[order[i]];
-            }
+            _keys = keys;
         }
 
         // A straight line from (timeStart, valueStart) to (timeEnd, valueEnd): both keys take the
@@ -592,7 +473,7 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour component in scene.components)
             {
-                Fill(scene, component, game);
+                Fill(scene, component);
             }
             return scene;
         }
@@ -633,10 +514,6 @@ namespace UnityEngine
         // Frames of deltaTime until that many seconds have passed.
         public void Run(float seconds, float deltaTime = 1f / 60f)
         {
-            if (deltaTime <= 0)
-            {
-                throw new ArgumentOutOfRangeException("deltaTime");
-            }
             int frames = (int)Math.Ceiling((double)seconds / deltaTime - 1e-4);
             for (int i = 0; i < frames; i++)
             {
@@ -695,22 +572,18 @@ namespace UnityEngine
 
         // Fills a component's serialized fields as a scene file would. Objects it makes are named
         // "<ComponentTypeName>.<path.of.fields>" and registered in the scene's objects.
-        internal static void Fill(Scene scene, MonoBehaviour component, Assembly game)
+        internal static void Fill(Scene scene, MonoBehaviour component)
         {
-            if (scene != null && scene.game != null)
-            {
-                game = scene.game;
-            }
             HashSet<object> visited = new HashSet<object>(ReferenceEqualityComparer.Instance);
             visited.Add(component);
-            Fill_Fields(scene, game, component, component.GetType().Name, visited);
+            scene.Fill_Fields(component, component.GetType().Name, visited);
         }
 
-        static void Fill_Fields(Scene scene, Assembly game, object target, string path, HashSet<object> visited)
+        void Fill_Fields(object target, string path, HashSet<object> visited)
         {
             foreach (FieldInfo field in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
             {
-                if (field.IsInitOnly || field.IsLiteral || field.IsDefined(typeof(NonSerializedAttribute), false))
+                if (field.IsInitOnly || field.IsDefined(typeof(NonSerializedAttribute), false))
                 {
                     continue;
                 }
@@ -720,117 +593,80 @@ namespace UnityEngine
 
                 if (type.IsArray)
                 {
-                    if (value == null && type.GetArrayRank() == 1)
+                    // Jagged arrays stay null.
+                    Type element = type.GetElementType();
+                    if (value == null && !element.IsArray && Fits(element))
                     {
-                        Array array = Make_Array(scene, game, type.GetElementType(), name, visited);
-                        if (array != null)
+                        Array array = Array.CreateInstance(element, array_Length);
+                        for (int i = 0; i < array_Length; i++)
                         {
-                            field.SetValue(target, array);
+                            array.SetValue(Make(element, name + "[" + i + "]", visited), i);
                         }
+                        field.SetValue(target, array);
                     }
-                    continue;
                 }
-
-                bool made;
-                object made_Value = Make(scene, game, type, value, name, visited, out made);
-                if (made)
+                else if (value == null && Fits(type))
                 {
-                    field.SetValue(target, made_Value);
+                    field.SetValue(target, Make(type, name, visited));
                 }
-                else if (value != null && Is_Game_Class(game, value.GetType()) && visited.Add(value))
+                else if (value != null && Is_Game_Class(value.GetType()) && visited.Add(value))
                 {
-                    Fill_Fields(scene, game, value, name, visited);
+                    Fill_Fields(value, name, visited);
                 }
             }
         }
 
         const int array_Length = 6;
 
-        static Array Make_Array(Scene scene, Assembly game, Type element, string name, HashSet<object> visited)
+        // A component type of the scene, a GameObject or another component, or a [Serializable]
+        // class of the game.
+        bool Fits(Type type)
         {
-            if (element.IsArray)
-            {
-                return null; // jagged arrays stay null
-            }
-            bool fits = (scene != null && scene.byType.ContainsKey(element)) || Is_Made_New(element) ||
-                        (Is_Game_Class(game, element) && Is_Serializable(element));
-            if (!fits)
-            {
-                return null;
-            }
-            Array array = Array.CreateInstance(element, array_Length);
-            for (int i = 0; i < array_Length; i++)
-            {
-                bool made;
-                object value = Make(scene, game, element, null, name + "[" + i + "]", visited, out made);
-                array.SetValue(value, i);
-            }
-            return array;
+            return byType.ContainsKey(type) || Is_Made_New(type) ||
+                   (Is_Game_Class(type) && type.IsDefined(typeof(SerializableAttribute), false));
         }
 
         // The value a field of this type gets from the scene: the scene's component of that type,
-        // a new GameObject or Component, or a new filled [Serializable] game object when null.
-        static object Make(Scene scene, Assembly game, Type type, object current_Value, string name, HashSet<object> visited, out bool made)
+        // a new GameObject or Component, or a new filled [Serializable] game object.
+        object Make(Type type, string name, HashSet<object> visited)
         {
-            made = true;
             MonoBehaviour component;
-            if (scene != null && scene.byType.TryGetValue(type, out component))
+            if (byType.TryGetValue(type, out component))
             {
                 return component;
             }
             if (type == typeof(GameObject))
             {
                 GameObject obj = new GameObject(name);
-                if (scene != null) scene.objects.Add(obj);
+                objects.Add(obj);
                 return obj;
-            }
-            if (type == typeof(Transform))
-            {
-                GameObject obj = new GameObject(name);
-                if (scene != null) scene.objects.Add(obj);
-                return obj.transform;
             }
             if (Is_Made_New(type))
             {
                 Component obj = (Component)Activator.CreateInstance(type, true);
                 obj.name = name;
-                if (scene != null) scene.objects.Add(obj);
+                objects.Add(obj);
                 return obj;
             }
-            if (current_Value == null && Is_Game_Class(game, type) && Is_Serializable(type))
-            {
-                object obj = Activator.CreateInstance(type, true);
-                visited.Add(obj);
-                Fill_Fields(scene, game, obj, name, visited);
-                return obj;
-            }
-            made = false;
-            return null;
+            object made = Activator.CreateInstance(type, true);
+            visited.Add(made);
+            Fill_Fields(made, name, visited);
+            return made;
         }
 
         // GameObjects and the non-MonoBehaviour components (UILabel, UISprite, BoxCollider, ...).
         static bool Is_Made_New(Type type)
         {
-            if (type == typeof(GameObject) || type == typeof(Transform))
-            {
-                return true;
-            }
-            return typeof(Component).IsAssignableFrom(type) && !typeof(MonoBehaviour).IsAssignableFrom(type) &&
-                   !type.IsAbstract && !type.ContainsGenericParameters;
+            return type == typeof(GameObject) ||
+                   (typeof(Component).IsAssignableFrom(type) && !typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract);
         }
 
-        static bool Is_Serializable(Type type)
+        // A plain class of the game: not an engine type, string, delegate or collection.
+        bool Is_Game_Class(Type type)
         {
-            return type.IsDefined(typeof(SerializableAttribute), false);
-        }
-
-        // A plain class of the game: not an engine type, string, array, delegate or collection.
-        static bool Is_Game_Class(Assembly game, Type type)
-        {
-            return type.IsClass && type.Assembly == game && !Is_Engine(type) && !type.IsArray &&
-                   type != typeof(string) && !typeof(Delegate).IsAssignableFrom(type) &&
-                   !typeof(IEnumerable).IsAssignableFrom(type) && !typeof(Object).IsAssignableFrom(type) &&
-                   !type.IsAbstract && !type.ContainsGenericParameters;
+            return type.IsClass && type.Assembly == game && !Is_Engine(type) &&
+                   !typeof(Delegate).IsAssignableFrom(type) && !typeof(IEnumerable).IsAssignableFrom(type) &&
+                   !typeof(Object).IsAssignableFrom(type) && !type.IsAbstract;
         }
     }
 }
