@@ -65,7 +65,7 @@ public class Init__Database : MyBehaviour
 		if      (db[Line][Column] == "Back")  Set(ref Depth, _Image._depth.back);
 		else if (db[Line][Column] == "Front") Set(ref Depth, _Image._depth.front);
 	}
-	private float Float(int Line, int Column)
+	public float Float(int Line, int Column)
 	{
 		return float.Parse(db[Line][Column], CultureInfo.InvariantCulture);
 	}

@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -160,14 +159,13 @@ public class Init__Db__Image : MyBehaviour
 	public void Sprite_Set(ref _Image.Sprite Record, int Line, int[] Columns)
 	{
 		if (Record == null) Record = new _Image.Sprite();
-		string[] row = db.db[Line];
-		Record.active = row[Columns[_column_Sprite.active]] == str_Hash;
-		Set(ref Record.name,   row[Columns[_column_Sprite.name]]);
-		Set(ref Record.width,  Float(row[Columns[_column_Sprite.width]]));
-		Set(ref Record.height, Float(row[Columns[_column_Sprite.height]]));
+		Record.active = db.db[Line][Columns[_column_Sprite.active]] == str_Hash;
+		Set(ref Record.name,   db.db[Line][Columns[_column_Sprite.name]]);
+		Set(ref Record.width,  db.Float(Line, Columns[_column_Sprite.width]));
+		Set(ref Record.height, db.Float(Line, Columns[_column_Sprite.height]));
 		db.Vector2_Set(ref Record.pivot, Line, Columns[_column_Sprite.pivot_X], Columns[_column_Sprite.pivot_Y]);
 		db.Vector2_Set(ref Record.scale, Line, Columns[_column_Sprite.scale_X], Columns[_column_Sprite.scale_Y]);
-		Set(ref Record.angle,  Float(row[Columns[_column_Sprite.angle]]));
+		Set(ref Record.angle,  db.Float(Line, Columns[_column_Sprite.angle]));
 	}
 	public void Sprite_Sets(ref _Image.Sprite[] Records, int Line, int[][] Columns)
 	{
@@ -176,9 +174,5 @@ public class Init__Db__Image : MyBehaviour
 		{
 			Sprite_Set(ref Records[d], Line, Columns[d]);
 		}
-	}
-	private float Float(string Cell)
-	{
-		return float.Parse(Cell, CultureInfo.InvariantCulture);
 	}
 }

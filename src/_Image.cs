@@ -56,19 +56,10 @@ public static class _Image
     }
 
     #region ID.
-    public static Arm_Pivot arm_Pivot = new Arm_Pivot();
-    public class Arm_Pivot
-    {
-        public Id id = new Id();
-        public class Id
-        {
-            public int standard;
-            public int number;
-        }
-    }
-
-    public static Arm_Sprite arm_Sprite = new Arm_Sprite();
-    public class Arm_Sprite
+    // The arm tables have the standard variant only.
+    public static Arm arm_Pivot = new Arm();
+    public static Arm arm_Sprite = new Arm();
+    public class Arm
     {
         public Id id = new Id();
         public class Id

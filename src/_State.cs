@@ -70,12 +70,7 @@ public static class _State
             public int candy_Not_Enough;
             public int keyboard;
         }
-        public _Dressing _dressing = new _Dressing();
-        public class _Dressing
-        {
-            public int buy;
-            public int candy_Not_Enough;
-        }
+        public _State.Buy _dressing = new _State.Buy();
         public _World _world = new _World();
         public class _World
         {
@@ -98,56 +93,13 @@ public static class _State
                 public int geology;
                 public int size;
             }
-            public Slot slot = new Slot();
-            public class Slot
-            {
-                public int buy;
-                public int candy_Not_Enough;
-            }
+            public _State.Buy slot = new _State.Buy();
         }
         public Unlock unlock = new Unlock();
         public class Unlock
         {
-            public Tile tile = new Tile();
-            public class Tile
-            {
-                public int menu;
-                public int type;
-                public _All _all = new _All();
-                public class _All
-                {
-                    public int confirm;
-                    public int progress;
-                    public int candy_Not_Enough;
-                }
-                public _Type _type = new _Type();
-                public class _Type
-                {
-                    public int confirm;
-                    public int progress;
-                    public int candy_Not_Enough;
-                }
-            }
-            public Dressing dressing = new Dressing();
-            public class Dressing
-            {
-                public int menu;
-                public int type;
-                public _All _all = new _All();
-                public class _All
-                {
-                    public int confirm;
-                    public int progress;
-                    public int candy_Not_Enough;
-                }
-                public _Type _type = new _Type();
-                public class _Type
-                {
-                    public int confirm;
-                    public int progress;
-                    public int candy_Not_Enough;
-                }
-            }
+            public _State.Unlock_Kind tile = new _State.Unlock_Kind();
+            public _State.Unlock_Kind dressing = new _State.Unlock_Kind();
         }
         public _Setting _setting = new _Setting();
         public class _Setting
@@ -162,18 +114,8 @@ public static class _State
             public int advertise;
             public int protect;
         }
-        public _Tutorial _tutorial = new _Tutorial();
-        public class _Tutorial
-        {
-            public int confirm;
-            public int fade;
-        }
-        public _Quit _quit = new _Quit();
-        public class _Quit
-        {
-            public int confirm;
-            public int fade;
-        }
+        public _State.Confirm_Fade _tutorial = new _State.Confirm_Fade();
+        public _State.Confirm_Fade _quit = new _State.Confirm_Fade();
     }
     public static Network network = new Network();
     public class Network
@@ -207,18 +149,8 @@ public static class _State
                                 public int create_Fail;
                             }
                         }
-                        public Room_Name room_Name = new Room_Name();
-                        public class Room_Name
-                        {
-                            public int main;
-                            public int keyboard;
-                        }
-                        public Type type = new Type();
-                        public class Type
-                        {
-                            public int main;
-                            public int keyboard;
-                        }
+                        public _State.Main_Keyboard room_Name = new _State.Main_Keyboard();
+                        public _State.Main_Keyboard type = new _State.Main_Keyboard();
                         public Setting setting = new Setting();
                         public class Setting
                         {
@@ -313,34 +245,14 @@ public static class _State
             public Login login = new Login();
             public class Login
             {
-                public Boku_Id boku_Id = new Boku_Id();
-                public class Boku_Id
-                {
-                    public int entry;
-                    public int keyboard;
-                }
-                public Password password = new Password();
-                public class Password
-                {
-                    public int entry;
-                    public int keyboard;
-                }
-                public _Login _login = new _Login();
-                public class _Login
-                {
-                    public int connect;
-                    public int fail;
-                }
+                public _State.Entry_Keyboard boku_Id = new _State.Entry_Keyboard();
+                public _State.Entry_Keyboard password = new _State.Entry_Keyboard();
+                public _State.Connect_Fail _login = new _State.Connect_Fail();
             }
             public Reset_Password reset_Password = new Reset_Password();
             public class Reset_Password
             {
-                public Email email = new Email();
-                public class Email
-                {
-                    public int entry;
-                    public int keyboard;
-                }
+                public _State.Entry_Keyboard email = new _State.Entry_Keyboard();
                 public Reset reset = new Reset();
                 public class Reset
                 {
@@ -353,18 +265,8 @@ public static class _State
             public Sign_Up sign_Up = new Sign_Up();
             public class Sign_Up
             {
-                public Boku_Id boku_Id = new Boku_Id();
-                public class Boku_Id
-                {
-                    public int entry;
-                    public int keyboard;
-                }
-                public Password password = new Password();
-                public class Password
-                {
-                    public int entry;
-                    public int keyboard;
-                }
+                public _State.Entry_Keyboard boku_Id = new _State.Entry_Keyboard();
+                public _State.Entry_Keyboard password = new _State.Entry_Keyboard();
                 public _Sign_Up _sign_Up = new _Sign_Up();
                 public class _Sign_Up
                 {
@@ -378,12 +280,7 @@ public static class _State
             public class Message
             {
                 public int list;
-                public Chat chat = new Chat();
-                public class Chat
-                {
-                    public int main;
-                    public int keyboard;
-                }
+                public _State.Main_Keyboard chat = new _State.Main_Keyboard();
             }
             public Friend friend = new Friend();
             public class Friend
@@ -463,12 +360,7 @@ public static class _State
                 {
                     public int entry;
                     public int keyboard;
-                    public Upload upload = new Upload();
-                    public class Upload
-                    {
-                        public int connect;
-                        public int fail;
-                    }
+                    public _State.Connect_Fail upload = new _State.Connect_Fail();
                 }
                 public Edit_Portrait edit_Portrait = new Edit_Portrait();
                 public class Edit_Portrait
@@ -489,12 +381,7 @@ public static class _State
                     public int check;
                     public int check__Fail;
                 }
-                public New_Password new_Password = new New_Password();
-                public class New_Password
-                {
-                    public int entry;
-                    public int keyboard;
-                }
+                public _State.Entry_Keyboard new_Password = new _State.Entry_Keyboard();
                 public Change change = new Change();
                 public class Change
                 {
@@ -503,11 +390,7 @@ public static class _State
                     public int fail;
                 }
             }
-            public Logout logout = new Logout();
-            public class Logout
-            {
-                public int confirm;
-            }
+            public _State.Confirm logout = new _State.Confirm();
         }
         public Multiplayer multiplayer = new Multiplayer();
         public class Multiplayer
@@ -533,11 +416,7 @@ public static class _State
                         public int confirm;
                         public int message_Confirm;
                     }
-                    public Disconnect disconnect = new Disconnect();
-                    public class Disconnect
-                    {
-                        public int confirm;
-                    }
+                    public _State.Confirm disconnect = new _State.Confirm();
                 }
             }
             public Server server = new Server();
@@ -566,5 +445,49 @@ public static class _State
                 }
             }
         }
+    }
+
+    // Groups of states that several screens share the shape of.
+    public class Buy
+    {
+        public int buy;
+        public int candy_Not_Enough;
+    }
+    public class Unlock_Kind
+    {
+        public int menu;
+        public int type;
+        public _State.Confirm_Progress _all = new _State.Confirm_Progress();
+        public _State.Confirm_Progress _type = new _State.Confirm_Progress();
+    }
+    public class Confirm_Progress
+    {
+        public int confirm;
+        public int progress;
+        public int candy_Not_Enough;
+    }
+    public class Confirm_Fade
+    {
+        public int confirm;
+        public int fade;
+    }
+    public class Main_Keyboard
+    {
+        public int main;
+        public int keyboard;
+    }
+    public class Entry_Keyboard
+    {
+        public int entry;
+        public int keyboard;
+    }
+    public class Connect_Fail
+    {
+        public int connect;
+        public int fail;
+    }
+    public class Confirm
+    {
+        public int confirm;
     }
 }
