@@ -33,8 +33,12 @@ public class Character__Sprite : MyBehaviour
     /// </summary>
     public void Set__Body(ref Player__Image Image, int Image_State, int[] Dressing_Id, bool Menu, int Depth)
     {
-        Set__Arm__Pivot(Image, _Image.arm_Pivots[_Image.arm_Pivot.id.standard, Image_State]);
-        Set__Arm__Sprite(Image, _Image.arm_Sprites[_Image.arm_Sprite.id.standard, Image_State]);
+        _Image.Arm_Pivots pivots = _Image.arm_Pivots[_Image.arm_Pivot.id.standard, Image_State];
+        Set__Arm__Pivot(Image.arm_Right_Upper_Root, Image.arm_Right_Upper_Offset, Image.arm_Right_Lower_Root, Image.arm_Right_Sleeve_Root, Image.hand_Right_Root, pivots.right);
+        Set__Arm__Pivot(Image.arm_Left_Upper_Root, Image.arm_Left_Upper_Offset, Image.arm_Left_Lower_Root, Image.arm_Left_Sleeve_Root, Image.hand_Left_Root, pivots.left);
+        _Image.Arm_Sprites sprites = _Image.arm_Sprites[_Image.arm_Sprite.id.standard, Image_State];
+        Set__Arm__Sprite(Image._arm.right, sprites.right);
+        Set__Arm__Sprite(Image._arm.left, sprites.left);
 
         int body_Id = Dressing_Id[_Dressing._type.body];
         Set__Body__Lower(Image, _Image.body_Lower_Sprites[_Dressing.bodys[body_Id].body.lower, Image_State]);
@@ -45,40 +49,28 @@ public class Character__Sprite : MyBehaviour
         {
             Zero(ref depth);
         }
-        Set__Arm__Depth(Image, chr._images[Image_State], depth);
+        Set__Arm__Depth(Image._arm.right, chr._images[Image_State].depth.arm.right, depth);
+        Set__Arm__Depth(Image._arm.left, chr._images[Image_State].depth.arm.left, depth);
     }
 
-    void Set__Arm__Pivot(Player__Image Image, _Image.Arm_Pivots Pivots)
+    // The same roots and columns that Player__Image__Export writes in its Arm_Pivot section.
+    void Set__Arm__Pivot(GameObject Upper_Root, GameObject Upper_Offset, GameObject Lower_Root, GameObject Sleeve_Root, GameObject Hand_Root, _Image.Arm_Pivots.Arm Pivot)
     {
-        // The same roots and columns that Player__Image__Export writes in its Arm_Pivot section.
-        AngleSet(Image.arm_Right_Upper_Root, Pivots.right.upper.pivot.angle);
-        Position_Set(Image.arm_Right_Upper_Offset, Pivots.right.upper.offset);
-        Position_Set(Image.arm_Right_Lower_Root, Pivots.right.lower.pivot.position);
-        AngleSet(Image.arm_Right_Lower_Root, Pivots.right.lower.pivot.angle);
-        Position_Set(Image.arm_Right_Sleeve_Root, Pivots.right.sleeve.pivot.position);
-        Position_Set(Image.hand_Right_Root, Pivots.right.hand.pivot.position);
-
-        AngleSet(Image.arm_Left_Upper_Root, Pivots.left.upper.pivot.angle);
-        Position_Set(Image.arm_Left_Upper_Offset, Pivots.left.upper.offset);
-        Position_Set(Image.arm_Left_Lower_Root, Pivots.left.lower.pivot.position);
-        AngleSet(Image.arm_Left_Lower_Root, Pivots.left.lower.pivot.angle);
-        Position_Set(Image.arm_Left_Sleeve_Root, Pivots.left.sleeve.pivot.position);
-        Position_Set(Image.hand_Left_Root, Pivots.left.hand.pivot.position);
+        AngleSet(Upper_Root, Pivot.upper.pivot.angle);
+        Position_Set(Upper_Offset, Pivot.upper.offset);
+        Position_Set(Lower_Root, Pivot.lower.pivot.position);
+        AngleSet(Lower_Root, Pivot.lower.pivot.angle);
+        Position_Set(Sleeve_Root, Pivot.sleeve.pivot.position);
+        Position_Set(Hand_Root, Pivot.hand.pivot.position);
     }
 
-    void Set__Arm__Sprite(Player__Image Image, _Image.Arm_Sprites Sprites)
+    void Set__Arm__Sprite(Player__Image._Arm.Side Side, _Image.Arm_Sprites.Arm Sprites)
     {
-        Sprite_Set(Image._arm.right.upper.back,  Sprites.right.uppers[_Image._depth.back],  _prefix.arm);
-        Sprite_Set(Image._arm.right.upper.front, Sprites.right.uppers[_Image._depth.front], _prefix.arm);
-        Sprite_Set(Image._arm.right.lower.back,  Sprites.right.lowers[_Image._depth.back],  _prefix.arm);
-        Sprite_Set(Image._arm.right.lower.front, Sprites.right.lowers[_Image._depth.front], _prefix.arm);
-        Sprite_Set(Image._arm.right.sleeve,      Sprites.right.sleeve,                      _prefix.arm);
-
-        Sprite_Set(Image._arm.left.upper.back,   Sprites.left.uppers[_Image._depth.back],   _prefix.arm);
-        Sprite_Set(Image._arm.left.upper.front,  Sprites.left.uppers[_Image._depth.front],  _prefix.arm);
-        Sprite_Set(Image._arm.left.lower.back,   Sprites.left.lowers[_Image._depth.back],   _prefix.arm);
-        Sprite_Set(Image._arm.left.lower.front,  Sprites.left.lowers[_Image._depth.front],  _prefix.arm);
-        Sprite_Set(Image._arm.left.sleeve,       Sprites.left.sleeve,                       _prefix.arm);
+        Sprite_Set(Side.upper.back,  Sprites.uppers[_Image._depth.back],  _prefix.arm);
+        Sprite_Set(Side.upper.front, Sprites.uppers[_Image._depth.front], _prefix.arm);
+        Sprite_Set(Side.lower.back,  Sprites.lowers[_Image._depth.back],  _prefix.arm);
+        Sprite_Set(Side.lower.front, Sprites.lowers[_Image._depth.front], _prefix.arm);
+        Sprite_Set(Side.sleeve,      Sprites.sleeve,                      _prefix.arm);
     }
 
     void Set__Body__Lower(Player__Image Image, _Image.Body_Lower_Sprites Lower)
@@ -105,19 +97,13 @@ public class Character__Sprite : MyBehaviour
         Sprite_Set(Image._body.back, _Image.body_Back_Sprites[Back_Id, Image_State].sprite, _prefix.body_Back);
     }
 
-    void Set__Arm__Depth(Player__Image Image, Character__Manager._Images Images, int Depth)
+    void Set__Arm__Depth(Player__Image._Arm.Side Side, Character__Manager._Images.Depth.Arm.Side Depths, int Depth)
     {
-        Image._arm.right.upper.front.sprite.depth = Images.depth.arm.right.upper.front + Depth;
-        Image._arm.right.upper.back.sprite.depth  = Images.depth.arm.right.upper.back  + Depth;
-        Image._arm.right.lower.front.sprite.depth = Images.depth.arm.right.lower.front + Depth;
-        Image._arm.right.lower.back.sprite.depth  = Images.depth.arm.right.lower.back  + Depth;
-        Image._arm.right.sleeve.sprite.depth      = Images.depth.arm.right.sleeve      + Depth;
-
-        Image._arm.left.upper.front.sprite.depth  = Images.depth.arm.left.upper.front  + Depth;
-        Image._arm.left.upper.back.sprite.depth   = Images.depth.arm.left.upper.back   + Depth;
-        Image._arm.left.lower.front.sprite.depth  = Images.depth.arm.left.lower.front  + Depth;
-        Image._arm.left.lower.back.sprite.depth   = Images.depth.arm.left.lower.back   + Depth;
-        Image._arm.left.sleeve.sprite.depth       = Images.depth.arm.left.sleeve       + Depth;
+        Side.upper.front.sprite.depth = Depths.upper.front + Depth;
+        Side.upper.back.sprite.depth  = Depths.upper.back  + Depth;
+        Side.lower.front.sprite.depth = Depths.lower.front + Depth;
+        Side.lower.back.sprite.depth  = Depths.lower.back  + Depth;
+        Side.sleeve.sprite.depth      = Depths.sleeve      + Depth;
     }
 
     /// <summary>
