@@ -12,6 +12,7 @@ public class Manager : MyBehaviour
     public Ads ads;
     public Main__Manager main;
     public Character__Manager character;
+    public Player__Manager player;
     public Effect__Manager effect;
     public Physics__Manager physics;
     public Dressing__Manager dressing;
@@ -47,6 +48,8 @@ public class Manager : MyBehaviour
     void Init()
     {
         character.Init();
+        // The player stands in the idle pose.
+        character.sprite.Set__Body(ref player.image, _Image.state.idle.standard.standard, player.dressing_Id, false, ZERO);
         ui.menu.Init();
         ui.gameplay.free_Candy.Init();
         ui.menu.get_Candy.Init();

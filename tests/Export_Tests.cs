@@ -38,13 +38,10 @@ public class Export_Tests
     }
 
     [Fact]
-    public void Export_writes_the_arm_rows_that_Set__Body_put_on_the_player_image()
+    public void Export_right_after_boot_writes_the_idle_pose_the_player_stands_in()
     {
         Scene scene = Boot.Scene();
-        Player__Image image = scene.Get<Player__Manager>().image;
-        int state = _Image.state.walk.front.umberlla[2];
-        // The game puts an image state on the player as it walks down stairs with an open umbrella.
-        scene.Get<Character__State__Standard__Interact>().Stair_Down_Sprite_Refresh(ref image, 3, new[] { 2, 0, 0, 0 }, 0);
+        int state = _Image.state.idle.standard.standard;
         string text = Export(scene);
 
         string[] names = { "Arm_Pivot", "Arm_Sprite", "Body_Back_Sprite", "Body_Lower_Sprite", "Body_Pivot", "Body_Upper_Sprite", "Foot_Pivot",
