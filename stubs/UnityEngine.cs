@@ -15,13 +15,7 @@ namespace UnityEngine
 
     public class Object
     {
-        string _name;
-
-        public virtual string name
-        {
-            get { return _name; }
-            set { _name = value; }
-        }
+        public virtual string name { get; set; }
 
         // A MonoBehaviour gives a new object of its type, filled the way the scene fills its
         // components (registered in Scene.current.objects, not in its components).
@@ -125,38 +119,17 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        Vector3 _localPosition;
-        Vector3 _localEulerAngles;
-        Vector3 _localScale = new Vector3(1, 1, 1);
-        Transform _parent;
-
         internal Transform(GameObject owner) : base(owner)
         {
         }
 
-        public Vector3 localPosition
-        {
-            get { return _localPosition; }
-            set { _localPosition = value; }
-        }
+        public Vector3 localPosition { get; set; }
 
-        public Vector3 localEulerAngles
-        {
-            get { return _localEulerAngles; }
-            set { _localEulerAngles = value; }
-        }
+        public Vector3 localEulerAngles { get; set; }
 
-        public Vector3 localScale
-        {
-            get { return _localScale; }
-            set { _localScale = value; }
-        }
+        public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
 
-        public Transform parent
-        {
-            get { return _parent; }
-            set { _parent = value; }
-        }
+        public Transform parent { get; set; }
     }
 
     public class BoxCollider : Component
