@@ -275,7 +275,9 @@ public class UI__Menu__Get_Candy : MyBehaviour {
     // Setup
     void Setup() {
         Layout();
-        True(ref _free_Candy.active);
+        if (_free_Candy.timer <= 0) {
+            True(ref _free_Candy.active);
+        }
         Refresh();
     }
     // Layout
@@ -445,9 +447,9 @@ public class UI__Menu__Get_Candy : MyBehaviour {
     }
     // Finished
     public void Finished() {
-        // The ad is finished, so the screen is rebuilt. Setup marks the pack active, and the two
-        // lines below then clear it to start the cooldown. Reversing this order would leave the
-        // pack available.
+        // The ad is finished, so the screen is rebuilt. Setup keeps the pack active, as no
+        // cooldown is running, and the two lines below then clear it to start the cooldown.
+        // Reversing this order would leave the pack available.
         _Start(state);
         False(ref _free_Candy.active);
         Refresh_Free_Candy();

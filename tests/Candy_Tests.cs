@@ -258,6 +258,9 @@ public class Candy_Tests
         Assert.Equal("0:05", get.free_Timer_Label.text);
         get.SendMessage("Input", 0);
         Assert.Equal(candy + 5, Global.currency.candy);
+        get.SendMessage("_Start", get.states.gameplay);
+        get.SendMessage("Input", 0);
+        Assert.Equal(candy + 5, Global.currency.candy);
         scene.Run(2.5f);
         Assert.Equal("0:02", get.free_Timer_Label.text);
         scene.Run(2.6f);
