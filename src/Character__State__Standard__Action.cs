@@ -12,7 +12,7 @@ public class Character__State__Standard__Action : MyBehaviour
             public class Down
             {
                 // Fixed here, not in Init: the climb set-up reads it before this Init runs.
-                public readonly float start = (float)60;
+                public readonly float start = 60;
             }
         }
     }

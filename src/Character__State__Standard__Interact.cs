@@ -34,12 +34,12 @@ public class Character__State__Standard__Interact : MyBehaviour
 		/// <summary>
 		/// Sprite steps run from 1 to this count, so at most six walk frames are used on stairs.
 		/// </summary>
-		public readonly int step= (int)6; 
+		public readonly int step= 6; 
 		public Speed speed= new Speed();
 			public class Speed
 			{
-				public readonly float x_Rate = (float)0.75;
-				public readonly float ratio = (float)2;
+				public readonly float x_Rate = 0.75f;
+				public readonly float ratio = 2;
 			}
 		public Idle idle= new Idle();
 			public class Idle
@@ -47,11 +47,11 @@ public class Character__State__Standard__Interact : MyBehaviour
 				public Animation animation= new Animation();
 					public class Animation
 					{
-						public readonly float time= (float)2;
+						public readonly float time= 2;
 						public Offset offset= new Offset();
 							public class Offset
 							{
-								public readonly float angle= (float)10;
+								public readonly float angle= 10;
 							}
 					}
 			}
@@ -62,28 +62,28 @@ public class Character__State__Standard__Interact : MyBehaviour
 	{
 		// Sprite_Step is 1-based and Last turns it into an array index; the range check below
 		// skips steps with no matching frame.
-		if(Term_Timer_Step_Loop(ref Sprite_Step,(int)1,_stair.step,ref Sprite_Timer,time_Interval_Action,true))
+		if(Term_Timer_Step_Loop(ref Sprite_Step,1,_stair.step,ref Sprite_Timer,time_Interval_Action,true))
 		{
 			int last = Last(Sprite_Step);
 
 			// The bound comes from the standard array, so the umbrella array must be at least as
 			// long or indexing it throws.
-			if(Inside_Equal(last, (int)0,Last(_Image.state.walk.back.standard.Length)))
+			if(Inside_Equal(last, 0,Last(_Image.state.walk.back.standard.Length)))
 			{
-				int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+				int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 
-				int elementId = (int)0;
+				int elementId = 0;
 				// An open umbrella swaps in the umbrella frame at the same index, keeping step
 				// timing unchanged.
 				if(mag.dressing.handheld.term.Umberlla__Open(umberlla_Id))
 				{
-					Set(ref elementId,(int)_Image.state.walk.back.umberlla[last]);
+					Set(ref elementId,_Image.state.walk.back.umberlla[last]);
 				}
 				else
 				{
-					Set(ref elementId,(int)_Image.state.walk.back.standard[last]);
+					Set(ref elementId,_Image.state.walk.back.standard[last]);
 				}
-				mag.character.sprite.Set__Body(ref Image,(int)elementId,Dressing_Id,(bool)false,(int)Depth_Id);
+				mag.character.sprite.Set__Body(ref Image,elementId,Dressing_Id,false,Depth_Id);
 			}
 
 		}
@@ -96,30 +96,30 @@ public class Character__State__Standard__Interact : MyBehaviour
 	{
 		// Timer restarts at zero so the new curves begin at their first key.
 		Zero (ref Timer);
-		int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+		int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 
-		float time = (float)this._stair.idle.animation.time;
+		float time = this._stair.idle.animation.time;
 
 		// With an open umbrella the right curve is not rebuilt and keeps whatever it held; Run
 		// also skips that arm, so the stale curve is never read.
 		if(!mag.dressing.handheld.term.Umberlla__Open(umberlla_Id))
 		{
-			float start = (float)AngleZ (Image.arm_Right_Upper_Root);
+			float start = AngleZ (Image.arm_Right_Upper_Root);
 			// Swing starts and ends at the current angle, reaching the negated offset at half
 			// time; with time 2 and offset 10 that is start-10 at 1 second.
 			Arm_Right_Root = new AnimationCurve (
 				new Keyframe [3] {
-					new Keyframe ((float)0, start), new Keyframe ((float)Half(time), start +Opposite(this._stair.idle.animation.offset.angle)), new Keyframe (time, start)
+					new Keyframe (0, start), new Keyframe (Half(time), start +Opposite(this._stair.idle.animation.offset.angle)), new Keyframe (time, start)
 				}
 			);
 		}
 
-		float angle = (float)AngleZ (Image.arm_Left_Upper_Root);
+		float angle = AngleZ (Image.arm_Left_Upper_Root);
 		// The left arm swings the other way, reaching angle+10 at 1 second, so the arms move in
 		// opposition.
 		Arm_Left_Root = new AnimationCurve (
 			new Keyframe [3] {
-				new Keyframe ((float)0, angle), new Keyframe ((float)Half(time), angle +this._stair.idle.animation.offset.angle), new Keyframe (time, angle)
+				new Keyframe (0, angle), new Keyframe (Half(time), angle +this._stair.idle.animation.offset.angle), new Keyframe (time, angle)
 			}
 		);
 	}
@@ -129,8 +129,8 @@ public class Character__State__Standard__Interact : MyBehaviour
 	{
 		// Timer loops over the same period as the curves, so Evaluate stays inside their 0..time
 		// keys.
-		Term_Timer(ref Timer,(float)this._stair.idle.animation.time,true);
-		int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+		Term_Timer(ref Timer,this._stair.idle.animation.time,true);
+		int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 		// Must match the umbrella check in Setup, or a curve left unbuilt there would be evaluated
 		// here.
 		if(!mag.dressing.handheld.term.Umberlla__Open(umberlla_Id))
@@ -146,7 +146,7 @@ public class Character__State__Standard__Interact : MyBehaviour
 	//***Sprite***
 	public void Stair_Down_Sprite_Run(ref Player__Image Image,ref int Sprite_Step,ref float Sprite_Timer,int[] Dressing_Id,int Depth_Id)
 	{
-		if(Term_Timer_Step_Loop(ref Sprite_Step,(int)1,_stair.step,ref Sprite_Timer,time_Interval_Action,true))
+		if(Term_Timer_Step_Loop(ref Sprite_Step,1,_stair.step,ref Sprite_Timer,time_Interval_Action,true))
 		{
 			Stair_Down_Sprite_Refresh (ref Image, Sprite_Step, Dressing_Id, Depth_Id);
 		}
@@ -157,20 +157,20 @@ public class Character__State__Standard__Interact : MyBehaviour
 	public void Stair_Down_Sprite_Refresh(ref Player__Image Image,int Sprite_Step,int[] Dressing_Id,int Depth_Id)
 	{
 		int last = Last(Sprite_Step);
-		if(Inside_Equal(last, (int)0,Last(_Image.state.walk.front.standard.Length)))
+		if(Inside_Equal(last, 0,Last(_Image.state.walk.front.standard.Length)))
 		{
-			int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+			int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 
-			int elementId = (int)0;
+			int elementId = 0;
 			if(mag.dressing.handheld.term.Umberlla__Open(umberlla_Id))
 			{
-				Set(ref elementId,(int)_Image.state.walk.front.umberlla[last]);
+				Set(ref elementId,_Image.state.walk.front.umberlla[last]);
 			}
 			else
 			{
-				Set(ref elementId,(int)_Image.state.walk.front.standard[last]);
+				Set(ref elementId,_Image.state.walk.front.standard[last]);
 			}
-			mag.character.sprite.Set__Body(ref Image,(int)elementId,Dressing_Id,(bool)false,(int)Depth_Id);
+			mag.character.sprite.Set__Body(ref Image,elementId,Dressing_Id,false,Depth_Id);
 		}
 	}
 
@@ -179,25 +179,25 @@ public class Character__State__Standard__Interact : MyBehaviour
 		,ref AnimationCurve Arm_Right_Root,ref AnimationCurve Arm_Left_Root)
 	{
 		Zero (ref Timer);
-		int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+		int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 
-		float time = (float)this._stair.idle.animation.time;
+		float time = this._stair.idle.animation.time;
 
 		// Going down the arms swap roles: the right arm always swings, and the left is the one
 		// held by an open umbrella.
-		float start = (float)AngleZ (Image.arm_Right_Upper_Root);
+		float start = AngleZ (Image.arm_Right_Upper_Root);
 		Arm_Right_Root = new AnimationCurve (
 			new Keyframe [3] {
-				new Keyframe ((float)0, start), new Keyframe ((float)Half(time), start + this._stair.idle.animation.offset.angle), new Keyframe (time, start)
+				new Keyframe (0, start), new Keyframe (Half(time), start + this._stair.idle.animation.offset.angle), new Keyframe (time, start)
 			}
 		);
 
 		if(!mag.dressing.handheld.term.Umberlla__Open(umberlla_Id))
 		{
-			float angle = (float)AngleZ (Image.arm_Left_Upper_Root);
+			float angle = AngleZ (Image.arm_Left_Upper_Root);
 			Arm_Left_Root = new AnimationCurve (
 				new Keyframe [3] {
-					new Keyframe ((float)0, angle), new Keyframe ((float)Half(time), angle + Opposite(this._stair.idle.animation.offset.angle)), new Keyframe (time, angle)
+					new Keyframe (0, angle), new Keyframe (Half(time), angle + Opposite(this._stair.idle.animation.offset.angle)), new Keyframe (time, angle)
 				}
 			);
 		}
@@ -206,8 +206,8 @@ public class Character__State__Standard__Interact : MyBehaviour
 	public void Stair_Down_Idle_Animation_Run(Player__Image Image,int[] Dressing_Id,ref float Timer
 		,AnimationCurve Arm_Right_Root,AnimationCurve Arm_Left_Root)
 	{
-		Term_Timer(ref Timer,(float)this._stair.idle.animation.time,true);
-		int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+		Term_Timer(ref Timer,this._stair.idle.animation.time,true);
+		int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 		AngleSet (Image.arm_Right_Upper_Root, Arm_Right_Root.Evaluate (Timer));
 		// Mirrors the umbrella check in Stair_Down_Idle_Animation_Setup; both must change
 		// together.
@@ -235,19 +235,19 @@ public class Character__State__Standard__Interact : MyBehaviour
 		public Speed speed= new Speed();
 			public class Speed
 			{
-				public readonly float x_Rate = (float)0.5;
-				public readonly float fast_Rate = (float)2;
+				public readonly float x_Rate = 0.5f;
+				public readonly float fast_Rate = 2;
 			}
 		public Sprite sprite= new Sprite();
 			public class Sprite
 			{
-				public readonly float time = (float)0.10;
-				public readonly float fast_Rate = (float)(0.75);
+				public readonly float time = 0.10f;
+				public readonly float fast_Rate = 0.75f;
 			}
 		public Slash slash= new Slash();
 			public class Slash
 			{
-				public readonly float time = (float)0.15;
+				public readonly float time = 0.15f;
 				public AnimationCurve arm_Angle_Anim;
 			}
 		public Idle idle=new Idle();
@@ -256,11 +256,11 @@ public class Character__State__Standard__Interact : MyBehaviour
 				public Animation animation= new Animation();
 					public class Animation
 					{
-						public readonly float time= (float)2;
+						public readonly float time= 2;
 						public Offset offset= new Offset();
 							public class Offset
 							{
-								public readonly float angle= (float)10;
+								public readonly float angle= 10;
 							}
 					}
 			}
@@ -278,7 +278,7 @@ public class Character__State__Standard__Interact : MyBehaviour
 	/// </summary>
 	private void Climb_Init_Direction()
 	{	//The algorithm code must follow .
-		int count = (int)-1; 
+		int count = -1; 
 		Order (ref count, ref _climb.direction.up);
 		Order (ref count, ref _climb.direction.down);
 		Order (ref count, ref _climb.direction.left);
@@ -287,7 +287,7 @@ public class Character__State__Standard__Interact : MyBehaviour
 	private void Climb_Init_Animation()
 	{
 		//***Slash***
-		_climb.slash.arm_Angle_Anim = AnimationCurve.Linear((float)0,(float)standard.action._slash.arm_Angle_Animation.down.start,(float)_climb.slash.time,(float)0);
+		_climb.slash.arm_Angle_Anim = AnimationCurve.Linear(0,standard.action._slash.arm_Angle_Animation.down.start,_climb.slash.time,0);
 	}
 
 
@@ -296,19 +296,19 @@ public class Character__State__Standard__Interact : MyBehaviour
 	{
 		// Sprite_Step is 1-based; steps outside the move array are ignored and the body is left
 		// unchanged.
-		int temp_Step = (int)(Sprite_Step - 1);
-		if(Inside_Equal(temp_Step, (int)0, (int)_Image.state.climb.move.Length - 1))
+		int temp_Step = Sprite_Step - 1;
+		if(Inside_Equal(temp_Step, 0, _Image.state.climb.move.Length - 1))
 		{
-			sprite.Set__Body(ref Image, (int)_Image.state.climb.move[temp_Step], Dressing_Id, (bool)false, (int)Depth_Id);
+			sprite.Set__Body(ref Image, _Image.state.climb.move[temp_Step], Dressing_Id, false, Depth_Id);
 		}
 	}
 
 	public void Climb_Blow_Bubble_Move_Refresh(ref Player__Image Image,int Sprite_Step,int[] Dressing_Id,int Depth_Id)
 	{
-		int temp_Step = (int)(Sprite_Step - 1);
-		if(Inside_Equal(temp_Step, (int)0, (int)_Image.state.climb.blow_Bubble.move.Length - 1))
+		int temp_Step = Sprite_Step - 1;
+		if(Inside_Equal(temp_Step, 0, _Image.state.climb.blow_Bubble.move.Length - 1))
 		{
-			sprite.Set__Body(ref Image, (int)_Image.state.climb.blow_Bubble.move[temp_Step], Dressing_Id, (bool)false, (int)Depth_Id);
+			sprite.Set__Body(ref Image, _Image.state.climb.blow_Bubble.move[temp_Step], Dressing_Id, false, Depth_Id);
 		}
 	}
 
@@ -317,25 +317,25 @@ public class Character__State__Standard__Interact : MyBehaviour
 		,ref AnimationCurve Arm_Right_Root,ref AnimationCurve Arm_Left_Root)
 	{
 		Zero (ref Timer);
-		int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+		int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 
-		float time = (float)this._climb.idle.animation.time;
+		float time = this._climb.idle.animation.time;
 
 		// Same umbrella rule as the upward stair idle: the right arm stays still while it is open.
 		if(!mag.dressing.handheld.term.Umberlla__Open(umberlla_Id))
 		{
-			float start = (float)AngleZ (Image.arm_Right_Upper_Root);
+			float start = AngleZ (Image.arm_Right_Upper_Root);
 			Arm_Right_Root = new AnimationCurve (
 				new Keyframe [3] {
-					new Keyframe ((float)0, start), new Keyframe ((float)Half(time), start +Opposite(this._climb.idle.animation.offset.angle)), new Keyframe (time, start)
+					new Keyframe (0, start), new Keyframe (Half(time), start +Opposite(this._climb.idle.animation.offset.angle)), new Keyframe (time, start)
 				}
 			);
 		}
 
-		float angle = (float)AngleZ (Image.arm_Left_Upper_Root);
+		float angle = AngleZ (Image.arm_Left_Upper_Root);
 		Arm_Left_Root = new AnimationCurve (
 			new Keyframe [3] {
-				new Keyframe ((float)0, angle), new Keyframe ((float)Half(time), angle+this._climb.idle.animation.offset.angle), new Keyframe (time, angle)
+				new Keyframe (0, angle), new Keyframe (Half(time), angle+this._climb.idle.animation.offset.angle), new Keyframe (time, angle)
 			}
 		);
 	}
@@ -347,8 +347,8 @@ public class Character__State__Standard__Interact : MyBehaviour
 	public void Climb_Idle_Animation_Run(Player__Image Image,int[] Dressing_Id,int Animation,ref float Timer
 		,AnimationCurve Arm_Right_Root,AnimationCurve Arm_Left_Root)
 	{
-		Term_Timer(ref Timer,(float)this._climb.idle.animation.time,true);
-		int umberlla_Id = (int)Dressing_Id[_Dressing._type.handheld];
+		Term_Timer(ref Timer,this._climb.idle.animation.time,true);
+		int umberlla_Id = Dressing_Id[_Dressing._type.handheld];
 		if(!mag.dressing.handheld.term.Umberlla__Open(umberlla_Id))
 		{
 			AngleSet (Image.arm_Right_Upper_Root, Arm_Right_Root.Evaluate (Timer));
