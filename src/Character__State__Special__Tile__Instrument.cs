@@ -68,8 +68,6 @@ public class Character__State__Special__Tile__Instrument : MyBehaviour
         // current arm angles.
         Zero(ref Timer);
 
-        int _handheld_Id = Dressing_Id[_Dressing._type.handheld];
-
         float _time       = _taiko.idle.animation.time;
         // A quarter of the cycle: with time 2 the peaks fall at 0.5 and 1.5, and the curve returns
         // to the start angle at 2.
@@ -103,8 +101,6 @@ public class Character__State__Special__Tile__Instrument : MyBehaviour
         // Passing the cycle length of 2 as the wrap point keeps Timer inside the curve's keyframe
         // range.
         Term_Timer(ref Timer, _taiko.idle.animation.time, true);
-
-        int _handheld_Id = Dressing_Id[_Dressing._type.handheld];
 
         AngleSet(Image.arm_Right_Upper_Root, Arm_Right_Root.Evaluate(Timer));
         AngleSet(Image.arm_Left_Upper_Root, Arm_Left_Root.Evaluate(Timer));

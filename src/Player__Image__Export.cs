@@ -6,11 +6,11 @@ public class Player__Image__Export : MyBehaviour
 
     public Player__Manager ply;
 
-    public Player__Image__Export.__Path __path = new Player__Image__Export.__Path();
+    public __Path __path = new __Path();
 
-    public Player__Image__Export._Name _name = new Player__Image__Export._Name();
+    public _Name _name = new _Name();
 
-    public Player__Image__Export._Content _content = new Player__Image__Export._Content();
+    public _Content _content = new _Content();
 
     public void _Update()
     {
@@ -263,13 +263,12 @@ public class Player__Image__Export : MyBehaviour
         // still flagged active is written as a real sprite.
         if (Object.obj.active)
         {
-            string spriteName = Object.sprite.spriteName;
             // Removes the part's prefix (for example "Player_Arm_") from the sprite name, so only
             // the part-specific remainder is written.
-            var spriteName2 = MyExtension.String_Replace(spriteName, String_Crop, string.Empty);
+            string spriteName = MyExtension.String_Replace(Object.sprite.spriteName, String_Crop, string.Empty);
             // The drawn size is the sprite's pixel size times the object's own scale. For example,
             // a width of 32 at scale X 1.5 is written as 48.
-            return str_Hash + str_Tab + spriteName2 + str_Tab + (Object.sprite.width * MyExtension.ScaleX(Object.obj)) +
+            return str_Hash + str_Tab + spriteName + str_Tab + (Object.sprite.width * MyExtension.ScaleX(Object.obj)) +
                    str_Tab + (Object.sprite.height * MyExtension.ScaleY(Object.obj)) + str_Tab +
                    MyExtension.PosX(Object.pivot) + str_Tab + MyExtension.PosY(Object.pivot) + str_Tab +
                    MyExtension.ScaleX(Object.pivot) + str_Tab + MyExtension.ScaleY(Object.pivot) + str_Tab +
@@ -292,10 +291,9 @@ public class Player__Image__Export : MyBehaviour
     {
         if (Object.obj.active)
         {
-            string spriteName = Object.sprite.spriteName;
-            var spriteName2 = MyExtension.String_Replace(spriteName, String_Crop, string.Empty);
+            string spriteName = MyExtension.String_Replace(Object.sprite.spriteName, String_Crop, string.Empty);
             return MyExtension.PosX(Root) + str_Tab + MyExtension.PosY(Root) + str_Tab + MyExtension.AngleZ(Root) +
-                   str_Tab + str_Hash + str_Tab + spriteName2 + str_Tab + (Object.sprite.width * MyExtension.ScaleX(Object.obj)) +
+                   str_Tab + str_Hash + str_Tab + spriteName + str_Tab + (Object.sprite.width * MyExtension.ScaleX(Object.obj)) +
                    str_Tab + (Object.sprite.height * MyExtension.ScaleY(Object.obj)) + str_Tab +
                    MyExtension.PosX(Object.pivot) + str_Tab + MyExtension.PosY(Object.pivot) + str_Tab +
                    MyExtension.ScaleX(Object.pivot) + str_Tab + MyExtension.ScaleY(Object.pivot) + str_Tab +
@@ -317,9 +315,8 @@ public class Player__Image__Export : MyBehaviour
     {
         if (Object.obj.active)
         {
-            string spriteName = Object.sprite.spriteName;
-            var spriteName2 = MyExtension.String_Replace(spriteName, String_Crop, string.Empty);
-            return MyExtension.AngleZ(Root) + str_Tab + str_Hash + str_Tab + spriteName2 + str_Tab +
+            string spriteName = MyExtension.String_Replace(Object.sprite.spriteName, String_Crop, string.Empty);
+            return MyExtension.AngleZ(Root) + str_Tab + str_Hash + str_Tab + spriteName + str_Tab +
                    (Object.sprite.width * MyExtension.ScaleX(Object.obj)) + str_Tab +
                    (Object.sprite.height * MyExtension.ScaleY(Object.obj)) + str_Tab + MyExtension.PosX(Object.pivot) +
                    str_Tab + MyExtension.PosY(Object.pivot) + str_Tab + MyExtension.ScaleX(Object.pivot) + str_Tab +
@@ -342,10 +339,9 @@ public class Player__Image__Export : MyBehaviour
     {
         if (Object.obj.active)
         {
-            string spriteName = Object.sprite.spriteName;
-            var spriteName2 = MyExtension.String_Replace(spriteName, String_Crop, string.Empty);
+            string spriteName = MyExtension.String_Replace(Object.sprite.spriteName, String_Crop, string.Empty);
             return MyExtension.AngleZ(Root) + str_Tab + MyExtension.PosX(Offset) + str_Tab + MyExtension.PosY(Offset) +
-                   str_Tab + str_Hash + str_Tab + spriteName2 + str_Tab +
+                   str_Tab + str_Hash + str_Tab + spriteName + str_Tab +
                    (Object.sprite.width * MyExtension.ScaleX(Object.obj)) + str_Tab +
                    (Object.sprite.height * MyExtension.ScaleY(Object.obj)) + str_Tab + MyExtension.PosX(Object.pivot) +
                    str_Tab + MyExtension.PosY(Object.pivot) + str_Tab + MyExtension.ScaleX(Object.pivot) + str_Tab +
